@@ -173,6 +173,105 @@ namespace AxTWSLib
 			this.permId = permId;
 		}
 	}
+	public class _DTwsEvents_errMsgEvent
+	{
+		public int id;
+		public int errorCode;
+		public string errorMsg;
+
+		public _DTwsEvents_errMsgEvent(
+					int id, 
+					int errorCode, 
+					string errorMsg)
+		{
+			this.id = id;
+			this.errorCode = errorCode;
+			this.errorMsg = errorMsg;
+		}
+	}
+	public class _DTwsEvents_updatePortfolioEvent
+	{
+		public string symbol;
+		public string secType;
+		public string expiry;
+		public double strike;
+		public string right;
+		public string curency;
+		public string localSymbol;
+		public int position;
+		public double marketPrice;
+		public double marketValue;
+		public double averageCost;
+		public double unrealizedPNL;
+		public double realizedPNL;
+		public string accountName;
+
+		public _DTwsEvents_updatePortfolioEvent(
+					string symbol, 
+					string secType, 
+					string expiry, 
+					double strike, 
+					string right, 
+					string curency, 
+					string localSymbol, 
+					int position, 
+					double marketPrice, 
+					double marketValue, 
+					double averageCost, 
+					double unrealizedPNL, 
+					double realizedPNL, 
+					string accountName)
+		{
+			this.symbol = symbol;
+			this.secType = secType;
+			this.expiry = expiry;
+			this.strike = strike;
+			this.right = right;
+			this.curency = curency;
+			this.localSymbol = localSymbol;
+			this.position = position;
+			this.marketPrice = marketPrice;
+			this.marketValue = marketValue;
+			this.averageCost = averageCost;
+			this.unrealizedPNL = unrealizedPNL;
+			this.realizedPNL = realizedPNL;
+			this.accountName = accountName;
+		}
+	}
+	public class _DTwsEvents_orderStatusEvent
+	{
+		public int id;
+		public string status;
+		public int filled;
+		public int remaining;
+		public double avgFillPrice;
+		public int permId;
+		public int parentId;
+		public double lastFillPrice;
+		public int clientId;
+
+		public _DTwsEvents_orderStatusEvent(
+					int id, 
+					string status, 
+					int filled, 
+					int remaining, 
+					double avgFillPrice, 
+					int permId, 
+					int parentId, 
+					double lastFillPrice, 
+					int clientId)
+		{
+			this.id = id;
+			this.status = status;
+			this.filled = filled;
+			this.remaining = remaining;
+			this.avgFillPrice = avgFillPrice;
+			this.permId = permId;
+			this.parentId = parentId;
+			this.lastFillPrice = lastFillPrice;
+			this.clientId = clientId;
+		}
+	}
 
 	public class _DTwsEvents_contractDetailsEvent
 	{
@@ -227,6 +326,95 @@ namespace AxTWSLib
 			this.multiplier = multiplier;
 			this.orderTypes = orderTypes;
 			this.validExchanges = validExchanges;
+		}
+	}
+	public class _DTwsEvents_execDetailsEvent
+	{
+		public int id;
+		public string symbol;
+		public string secType;
+		public string expiry;
+		public double strike;
+		public string right;
+		public string cExchange;
+		public string curency;
+		public string localSymbol;
+		public string execId;
+		public string time;
+		public string acctNumber;
+		public string eExchange;
+		public string side;
+		public int shares;
+		public double price;
+		public int permId;
+		public int clientId;
+		public int isLiquidation;
+
+		public _DTwsEvents_execDetailsEvent(
+					int id, 
+					string symbol, 
+					string secType, 
+					string expiry, 
+					double strike, 
+					string right, 
+					string cExchange, 
+					string curency, 
+					string localSymbol, 
+					string execId, 
+					string time, 
+					string acctNumber, 
+					string eExchange, 
+					string side, 
+					int shares, 
+					double price, 
+					int permId, 
+					int clientId, 
+					int isLiquidation)
+		{
+			this.id = id;
+			this.symbol = symbol;
+			this.secType = secType;
+			this.expiry = expiry;
+			this.strike = strike;
+			this.right = right;
+			this.cExchange = cExchange;
+			this.curency = curency;
+			this.localSymbol = localSymbol;
+			this.execId = execId;
+			this.time = time;
+			this.acctNumber = acctNumber;
+			this.eExchange = eExchange;
+			this.side = side;
+			this.shares = shares;
+			this.price = price;
+			this.permId = permId;
+			this.clientId = clientId;
+			this.isLiquidation = isLiquidation;
+		}
+	}
+	public class _DTwsEvents_updateMktDepthEvent
+	{
+		public int id;
+		public int position;
+		public int operation;
+		public int side;
+		public double price;
+		public int size;
+
+		public _DTwsEvents_updateMktDepthEvent(
+					int id, 
+					int position, 
+					int operation, 
+					int side, 
+					double price, 
+					int size)
+		{
+			this.id = id;
+			this.position = position;
+			this.operation = operation;
+			this.side = side;
+			this.price = price;
+			this.size = size;
 		}
 	}
 	public class _DTwsEvents_updateMktDepthL2Event
@@ -391,6 +579,40 @@ namespace AxTWSLib
 		{
 			this.faDataType = faDataType;
 			this.cxml = cxml;
+		}
+	}
+	public class _DTwsEvents_historicalDataEvent
+	{
+		public int reqId;
+		public string date;
+		public double open;
+		public double high;
+		public double low;
+		public double close;
+		public int volume;
+		public double wAP;
+		public int hasGaps;
+
+		public _DTwsEvents_historicalDataEvent(
+					int reqId, 
+					string date, 
+					double open, 
+					double high, 
+					double low, 
+					double close, 
+					int volume, 
+					double wAP, 
+					int hasGaps)
+		{
+			this.reqId = reqId;
+			this.date = date;
+			this.open = open;
+			this.high = high;
+			this.low = low;
+			this.close = close;
+			this.volume = volume;
+			this.wAP = wAP;
+			this.hasGaps = hasGaps;
 		}
 	}
 	public class _DTwsEvents_openOrder4Event
@@ -643,6 +865,58 @@ namespace AxTWSLib
 					string xml)
 		{
 			this.xml = xml;
+		}
+	}
+	public class _DTwsEvents_scannerDataEvent
+	{
+		public int reqId;
+		public int rank;
+		public string symbol;
+		public string secType;
+		public string expiry;
+		public double strike;
+		public string right;
+		public string exchange;
+		public string curency;
+		public string localSymbol;
+		public string marketName;
+		public string tradingClass;
+		public string distance;
+		public string benchmark;
+		public string projection;
+
+		public _DTwsEvents_scannerDataEvent(
+					int reqId, 
+					int rank, 
+					string symbol, 
+					string secType, 
+					string expiry, 
+					double strike, 
+					string right, 
+					string exchange, 
+					string curency, 
+					string localSymbol, 
+					string marketName, 
+					string tradingClass, 
+					string distance, 
+					string benchmark, 
+					string projection)
+		{
+			this.reqId = reqId;
+			this.rank = rank;
+			this.symbol = symbol;
+			this.secType = secType;
+			this.expiry = expiry;
+			this.strike = strike;
+			this.right = right;
+			this.exchange = exchange;
+			this.curency = curency;
+			this.localSymbol = localSymbol;
+			this.marketName = marketName;
+			this.tradingClass = tradingClass;
+			this.distance = distance;
+			this.benchmark = benchmark;
+			this.projection = projection;
 		}
 	}
 
@@ -1138,4 +1412,7 @@ namespace AxTWSLib
 		public delegate void _DTwsEvents_updateAccountTimeEventHandler(object sender, AxTWSLib._DTwsEvents_updateAccountTimeEvent e);
 		public delegate void _DTwsEvents_updateAccountValueEventHandler(object sender, AxTWSLib._DTwsEvents_updateAccountValueEvent e);
 		public delegate void _DTwsEvents_updateMktDepthEventHandler(object sender, AxTWSLib._DTwsEvents_updateMktDepthEvent e);
+		public delegate void _DTwsEvents_updateMktDepthL2EventHandler(object sender, AxTWSLib._DTwsEvents_updateMktDepthL2Event e);
+		public delegate void _DTwsEvents_updateNewsBulletinEventHandler(object sender, AxTWSLib._DTwsEvents_updateNewsBulletinEvent e);
+		public delegate void _DTwsEvents_updatePortfolioEventHandler(object sender, AxTWSLib._DTwsEvents_updatePortfolioEvent e);
 }
