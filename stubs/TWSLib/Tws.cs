@@ -226,7 +226,7 @@ namespace TWSLib
                 : n.quantity <= 0 ? "quantity must be above 0"
                 : o != null && !o.Working ? "order " + n.id + " is " + o.status
                 : legs != null && legs.Count == 0 ? "a BAG order needs combo legs"
-                : legs != null && legs.Any(l => !contracts.Any(c => c.conid == l)) ? "unknown combo leg conid" : null;
+                : legs != null && legs.Any(l => l < 1 || l > lastConid) ? "unknown combo leg conid" : null;
             if (refusal != null) { Error(n.id, 201, "Order rejected: " + refusal); return; }
             n.attrs = (Tws)MemberwiseClone();
             n.account = account;
