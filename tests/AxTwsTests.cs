@@ -61,11 +61,14 @@ public class AxTwsTests
         var filled = s.Last<_DTwsEvents_orderStatusEvent>();
         Assert.Equal((1210.0 / 120, 4, 1), (filled.avgFillPrice, filled.permId, filled.clientId));
         s.Order(5, "BUY", 100, "MKT", 0, "B");
-        Assert.Equal(("Cancelled", 80, 20), (s.Last<_DTwsEvents_orderStatusEvent>().status, s.Last<_DTwsEvents_orderStatusEvent>().filled, s.Last<_DTwsEvents_orderStatusEvent>().remaining));
+        var st = s.LastStatus();
+        Assert.Equal(("Cancelled", 80, 20), (st.status, st.filled, st.remaining));
         s.Order(6, "BUY", 10, "LMT", 9.0);
-        Assert.Equal(("Submitted", 10), (s.Last<_DTwsEvents_orderStatusEvent>().status, s.Last<_DTwsEvents_orderStatusEvent>().remaining));
+        st = s.LastStatus();
+        Assert.Equal(("Submitted", 10), (st.status, st.remaining));
         s.Order(7, "SELL", 4, "LMT", 8.0);
-        Assert.Equal((7, "Filled", 9.0), (s.Last<_DTwsEvents_orderStatusEvent>().id, s.Last<_DTwsEvents_orderStatusEvent>().status, s.Last<_DTwsEvents_orderStatusEvent>().avgFillPrice));
+        st = s.LastStatus();
+        Assert.Equal((7, "Filled", 9.0), (st.id, st.status, st.avgFillPrice));
     }
 
     [Fact]
@@ -83,14 +86,17 @@ public class AxTwsTests
         Assert.Equal((3, "Submitted", 20, 1), (modified.id, modified.status, modified.remaining, modified.permId));
         s.Ax.transmit = false;
         s.Order(4, "SELL", 5, "LMT", 9);
-        Assert.Equal(("PreSubmitted", 5), (s.Last<_DTwsEvents_orderStatusEvent>().status, s.Last<_DTwsEvents_orderStatusEvent>().remaining));
+        var st = s.LastStatus();
+        Assert.Equal(("PreSubmitted", 5), (st.status, st.remaining));
         s.Ax.transmit = true;
         s.Order(4, "SELL", 5, "LMT", 9);
-        Assert.Equal((4, "Filled", 9.5), (s.Last<_DTwsEvents_orderStatusEvent>().id, s.Last<_DTwsEvents_orderStatusEvent>().status, s.Last<_DTwsEvents_orderStatusEvent>().lastFillPrice));
+        st = s.LastStatus();
+        Assert.Equal((4, "Filled", 9.5), (st.id, st.status, st.lastFillPrice));
         s.Order(4, "SELL", 5, "LMT", 9);
         Assert.Equal(4, s.Last<_DTwsEvents_errMsgEvent>().id);
         s.Ax.cancelOrder(3);
-        Assert.Equal((3, "Cancelled", 15), (s.Last<_DTwsEvents_orderStatusEvent>().id, s.Last<_DTwsEvents_orderStatusEvent>().status, s.Last<_DTwsEvents_orderStatusEvent>().remaining));
+        st = s.LastStatus();
+        Assert.Equal((3, "Cancelled", 15), (st.id, st.status, st.remaining));
         s.Ax.cancelOrder(3);
         Assert.Equal((3, 135), (s.Last<_DTwsEvents_errMsgEvent>().id, s.Last<_DTwsEvents_errMsgEvent>().errorCode));
         s.Order(5, "BUY", 5, "MKT", 0);

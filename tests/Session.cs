@@ -27,6 +27,12 @@ class Session
 
     public T Last<T>() => Of<T>().Last();
 
+    public (int id, string status, int filled, int remaining, double avgFillPrice, double lastFillPrice) LastStatus()
+    {
+        var e = Last<_DTwsEvents_orderStatusEvent>();
+        return (e.id, e.status, e.filled, e.remaining, e.avgFillPrice, e.lastFillPrice);
+    }
+
     public void Order(int id, string action, int quantity, string orderType, double price, string account = "A", string symbol = "IBM", string exchange = "SMART")
     {
         Ax.account = account;

@@ -267,7 +267,8 @@ namespace TWSLib
             var c = incoming.contract;
             Conid(c);
             c.exchange = incoming.exchange;
-            c.trades.Add((DateTime.Now, price, qty));
+            var time = DateTime.Now;
+            c.trades.Add((time, price, qty));
             foreach (var o in new[] { resting, incoming })
             {
                 o.filled += qty; o.fillValue += qty * price; o.lastFillPrice = price;
@@ -278,7 +279,7 @@ namespace TWSLib
             }
             Publish(c);
             foreach (var h in histories.Where(h => h.Value.contract == c).ToList())
-                Bars(h.Key, h.Value, c.trades.Where(t => BarStart(t.time, h.Value.barSize) == BarStart(c.trades.Last().time, h.Value.barSize)));
+                Bars(h.Key, h.Value, c.trades.Where(t => BarStart(t.time, h.Value.barSize) == BarStart(time, h.Value.barSize)));
             foreach (var s in scans.ToList()) Scanner(s.Key, s.Value);
             foreach (var acct in new[] { resting.account, incoming.account }.Distinct()) AccountUpdates(acct);
         }
