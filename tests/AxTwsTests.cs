@@ -162,6 +162,12 @@ public class AxTwsTests
         s.Order(6, "SELL", 1, "LMT", 20);
         s.Ax.reqAllOpenOrders();
         Assert.Equal(new[] { 1, 5, 6 }, s.Of<_DTwsEvents_openOrder2Event>().Select(e => e.id));
+        s.Ax.disconnect();
+        s.Ax.connect("localhost", 7496, 2);
+        s.Order(7, "SELL", 1, "LMT", 20);
+        s.Events.Clear();
+        s.Ax.reqOpenOrders();
+        Assert.Equal(new[] { 7 }, s.Of<_DTwsEvents_openOrder2Event>().Select(e => e.id));
     }
 
     [Fact]
@@ -206,9 +212,11 @@ public class AxTwsTests
         s.Events.Clear();
         s.Order(5, "BUY", 5, "MKT", 0);
         Assert.Equal(new object[] { (1, 1, 9.9, 1), (1, 0, 150), (1, 2, 10.1, 1), (1, 3, 15), (1, 4, 10.1, 0), (1, 5, 5) }, s.Events.Select(Tick).Where(t => t != null));
+        s.Order(6, "BUY", 15, "MKT", 0);
+        Assert.Contains((1, 3, 0), s.Events.Select(Tick));
         s.Ax.cancelMktData(1);
         s.Events.Clear();
-        s.Order(6, "SELL", 1, "LMT", 10);
+        s.Order(7, "SELL", 1, "LMT", 10);
         Assert.Empty(s.Of<_DTwsEvents_tickPriceEvent>());
         s.Ax.cancelMktData(1);
         Assert.Equal(1, s.Last<_DTwsEvents_errMsgEvent>().id);
@@ -365,6 +373,12 @@ public class AxTwsTests
         s.Order(4, "BUY", 5, "MKT", 0);
         bar = Assert.Single(s.Of<_DTwsEvents_historicalDataEvent>());
         Assert.Equal((4, 10.0, 11.0, 20, 210.0 / 20), (bar.reqId, bar.open, bar.close, bar.volume, bar.wAP));
+        Bars(6, DateTime.Now.AddSeconds(1).ToString("yyyyMMdd HH:mm:ss"), 1000000000, 2);
+        System.Threading.Thread.Sleep(1100);
+        s.Events.Clear();
+        s.Order(5, "SELL", 1, "LMT", 12);
+        s.Order(6, "BUY", 1, "MKT", 0);
+        Assert.Equal(new[] { 4 }, s.Of<_DTwsEvents_historicalDataEvent>().Select(e => e.reqId));
     }
 
     [Fact]

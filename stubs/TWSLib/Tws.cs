@@ -108,7 +108,7 @@ namespace TWSLib
         }
 
         class Depth { public Contract contract; public int rows; public string marketMaker; public List<(double price, int size)>[] sent = { new List<(double, int)>(), new List<(double, int)>() }; }
-        class History { public Contract contract; public int barSize, formatDate; }
+        class History { public Contract contract; public int barSize, formatDate; public DateTime end; }
         class Scan { public int rows, aboveVolume; public string instrument, location; public double above, below; }
 
         _DTwsEvents sink;
@@ -123,6 +123,7 @@ namespace TWSLib
         readonly List<int> comboLegs = new List<int>();
         readonly Dictionary<int, string> fa = new Dictionary<int, string>();
         readonly Dictionary<int, Contract> mktData = new Dictionary<int, Contract>();
+        readonly HashSet<(int id, int sizeTickType)> quotedSides = new HashSet<(int, int)>();
         readonly Dictionary<int, Depth> depths = new Dictionary<int, Depth>();
         readonly Dictionary<int, History> histories = new Dictionary<int, History>();
         readonly Dictionary<int, Scan> scans = new Dictionary<int, Scan>();
@@ -278,7 +279,7 @@ namespace TWSLib
                 Changed(o);
             }
             Publish(c);
-            foreach (var h in histories.Where(h => h.Value.contract == c).ToList())
+            foreach (var h in histories.Where(h => h.Value.contract == c && time <= h.Value.end).ToList())
                 Bars(h.Key, h.Value, c.trades.Where(t => BarStart(t.time, h.Value.barSize) == BarStart(time, h.Value.barSize)));
             foreach (var s in scans.ToList()) Scanner(s.Key, s.Value);
             foreach (var acct in new[] { resting.account, incoming.account }.Distinct()) AccountUpdates(acct);
@@ -338,7 +339,7 @@ namespace TWSLib
 
         public void reqOpenOrders()
         {
-            if (Ready()) foreach (var o in orders.Values.Where(o => o.Working).ToList()) Report(o);
+            if (Ready()) foreach (var o in orders.Values.Where(o => o.Working && o.clientId == clientId).ToList()) Report(o);
         }
 
         public void reqAllOpenOrders()
@@ -406,8 +407,10 @@ namespace TWSLib
         {
             var bid = Levels(c, true);
             var ask = Levels(c, false);
-            if (bid.Count > 0) { sink.tickPrice(id, 1, bid[0].price, 1); sink.tickSize(id, 0, bid[0].size); }
-            if (ask.Count > 0) { sink.tickPrice(id, 2, ask[0].price, 1); sink.tickSize(id, 3, ask[0].size); }
+            if (bid.Count > 0) { sink.tickPrice(id, 1, bid[0].price, 1); sink.tickSize(id, 0, bid[0].size); quotedSides.Add((id, 0)); }
+            else if (quotedSides.Remove((id, 0))) sink.tickSize(id, 0, 0);
+            if (ask.Count > 0) { sink.tickPrice(id, 2, ask[0].price, 1); sink.tickSize(id, 3, ask[0].size); quotedSides.Add((id, 3)); }
+            else if (quotedSides.Remove((id, 3))) sink.tickSize(id, 3, 0);
             if (c.trades.Count > 0) { var t = c.trades.Last(); sink.tickPrice(id, 4, t.price, 0); sink.tickSize(id, 5, t.size); }
         }
 
@@ -556,7 +559,7 @@ namespace TWSLib
             var trades = c.trades.Where(t => t.time <= end).ToList();
             if (barSizeSetting <= 0) { Error(id, 321, "Bar size must be above 0 seconds"); return; }
             if (trades.Count == 0) { Error(id, 162, "No trades in " + symbol + " up to " + end.ToString("yyyyMMdd HH:mm:ss", Inv)); return; }
-            Bars(id, histories[id] = new History { contract = c, barSize = barSizeSetting, formatDate = formatDate }, trades);
+            Bars(id, histories[id] = new History { contract = c, barSize = barSizeSetting, formatDate = formatDate, end = string.IsNullOrEmpty(endDateTime) ? DateTime.MaxValue : end }, trades);
         }
 
         public void cancelHistoricalData(int tickerId)
