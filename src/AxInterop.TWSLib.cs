@@ -1,10 +1,6 @@
 namespace AxTWSLib
 {
-	using Microsoft.Win32;
-	using System;
 	using System.Runtime.InteropServices;
-	using System.Windows.Forms;
-	using System.Windows.Forms.Design;
 	
 	public class _DTwsEvents_tickPriceEvent
 	{
@@ -1390,7 +1386,6 @@ namespace AxTWSLib
 		}
 	}
 	// Event delegates
-	//
 		public delegate void _DTwsEvents_bondContractDetailsEventHandler(object sender, AxTWSLib._DTwsEvents_bondContractDetailsEvent e);
 		public delegate void _DTwsEvents_contractDetailsEventHandler(object sender, AxTWSLib._DTwsEvents_contractDetailsEvent e);
 		public delegate void _DTwsEvents_errMsgEventHandler(object sender, AxTWSLib._DTwsEvents_errMsgEvent e);
