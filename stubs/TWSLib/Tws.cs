@@ -175,7 +175,7 @@ namespace TWSLib
             if (!Ready()) return;
             connected = autoOpen = newsOn = false;
             accountSub = null;
-            mktData.Clear(); depths.Clear(); histories.Clear(); scans.Clear();
+            mktData.Clear(); quotedSides.Clear(); depths.Clear(); histories.Clear(); scans.Clear();
             sink.connectionClosed();
         }
 
@@ -427,6 +427,7 @@ namespace TWSLib
         public void cancelMktData(int id)
         {
             if (Ready() && !mktData.Remove(id)) Error(id, 300, "No market data subscription with id " + id);
+            quotedSides.RemoveWhere(q => q.id == id);
         }
 
         // Rows that take the subscriber's book from what was sent to the contract's book now: updates and
